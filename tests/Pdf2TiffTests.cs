@@ -25,6 +25,10 @@ namespace DocumentImaging.Tests
             Assert.Equal(0, exitCode);
             Assert.Equal("INFORMATION: Generating File : " + target + "\\three.tif [PJ3:3.01.81130.01]", output.Trim());
             AssertTiff(Path.Combine(target, "three.tif"), 3, Compression.CCITTFAX4, 300);
+
+            (exitCode, _) = Programs.Run("pdf2tiff", "/Source=" + Path.Combine(folder, "three.pdf"));
+            Assert.Equal(0, exitCode);
+            AssertTiff(Path.Combine(folder, "three.tif"), 3, Compression.CCITTFAX4, 300);
         }
 
         [Fact]

@@ -124,10 +124,13 @@ namespace pdf2tiff
         }
 
         /// <summary>
-        /// Builds the output path and creates the target folder if it is missing.
+        /// Builds the output path and creates the target folder if it is missing. Without a
+        /// target folder, the TIFF is written beside the source.
         /// </summary>
         private static string OutputFile(FileInfo f)
         {
+            if (TargetFolder == null)
+                TargetFolder = f.DirectoryName;
             if (!Directory.Exists(TargetFolder))
                 Directory.CreateDirectory(TargetFolder);
 

@@ -92,10 +92,13 @@ namespace TiffArchive.CustomControls
                 if (Directory.Exists(selectedPath))
                     fbd.SelectedPath = selectedPath;
                 System.Windows.Forms.DialogResult res = fbd.ShowDialog();
-                this.SearchlightTextBoxcustom.Text = Helper.ResolveToUNC(fbd.SelectedPath);
-                // selectedPath is static, so every instance of this control starts its next folder
-                // browse here.
-                selectedPath = Helper.ResolveToUNC(fbd.SelectedPath);
+                if (res == System.Windows.Forms.DialogResult.OK)
+                {
+                    this.SearchlightTextBoxcustom.Text = Helper.ResolveToUNC(fbd.SelectedPath);
+                    // selectedPath is static, so every instance of this control starts its next
+                    // folder browse here.
+                    selectedPath = Helper.ResolveToUNC(fbd.SelectedPath);
+                }
             }
             else
             {
@@ -111,7 +114,7 @@ namespace TiffArchive.CustomControls
                     this.SearchlightTextBoxcustom.Text = Helper.ResolveToUNC(filename);
                 }
             }
-            // Raised after the text box is set for both pickers, and also when the file dialog was
+            // Raised after the text box is set for both pickers, and also when either dialog was
             // cancelled.
             if (BrowseButtonClick != null)
                 this.BrowseButtonClick(sender, e);
