@@ -19,14 +19,15 @@ namespace DocumentImaging.Tests
         {
             string folder = Programs.FolderWithPdf();
             string target = Path.Combine(folder, "out");
+            string source = "/Source=" + Path.Combine(folder, "three.pdf");
 
-            var (exitCode, output) = Programs.Run("pdf2tiff", "/Source=" + Path.Combine(folder, "three.pdf"), "/Target=" + target);
+            var (exitCode, output) = Programs.Run("pdf2tiff", source, "/Target=" + target);
 
             Assert.Equal(0, exitCode);
             Assert.Equal("INFORMATION: Generating File : " + target + "\\three.tif [PJ3:3.01.81130.01]", output.Trim());
             AssertTiff(Path.Combine(target, "three.tif"), 3, Compression.CCITTFAX4, 300);
 
-            (exitCode, _) = Programs.Run("pdf2tiff", "/Source=" + Path.Combine(folder, "three.pdf"));
+            (exitCode, _) = Programs.Run("pdf2tiff", source);
             Assert.Equal(0, exitCode);
             AssertTiff(Path.Combine(folder, "three.tif"), 3, Compression.CCITTFAX4, 300);
         }
