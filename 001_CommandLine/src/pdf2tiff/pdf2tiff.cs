@@ -157,7 +157,7 @@ namespace pdf2tiff
         private static void WriteMessage(MessageTypes MessageType, string MessageText, string MessageObject, string MessageID)
         {
             if (MessageObject != "")
-                MessageObject = string.Concat(" ", MessageObject, "");
+                MessageObject = string.Concat(" ", MessageObject);
 
             if (MessageType != MessageTypes.BANNER)
             {
