@@ -10,7 +10,7 @@ namespace pdfa
             try
             {
 
-                PDFTech.PDFDocument.License = "YOUR-LICENSE-KEY";
+                PDFDocument.License = "YOUR-LICENSE-KEY";
                 PDFCreationOptions creationOptions = new PDFCreationOptions();
 
                 // args[0] is the source PDF and args[1] the output path; a missing argument throws
