@@ -1,4 +1,3 @@
-using System;
 using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
@@ -110,8 +109,7 @@ namespace TiffArchive.CustomControls
                 // file was actually chosen.
                 if (result == true)
                 {
-                    String filename = ofd.FileName;
-                    this.SearchlightTextBoxcustom.Text = Helper.ResolveToUNC(filename);
+                    this.SearchlightTextBoxcustom.Text = Helper.ResolveToUNC(ofd.FileName);
                 }
             }
             // Raised after the text box is set for both pickers, and also when either dialog was

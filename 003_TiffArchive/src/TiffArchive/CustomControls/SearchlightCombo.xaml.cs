@@ -67,7 +67,7 @@ namespace TiffArchive.CustomControls
         /// <summary>
         /// gets or sets the background of the label
         /// </summary>
-        public System.Windows.Media.Brush TextBlockBackground
+        public Brush TextBlockBackground
         {
             // A null brush leaves the label background transparent.
             get { return SearchlightTextBlock.Background; }
