@@ -21,7 +21,8 @@ namespace DocumentImaging.Tests
         }
 
         /// <summary>
-        /// A fresh folder holding three.pdf, a PDF of three numbered pages drawn by Ghostscript.
+        /// A fresh folder holding three.pdf, a PDF of three numbered pages drawn by Ghostscript, and
+        /// text.pdf, a text file that is not a PDF.
         /// </summary>
         public static string FolderWithPdf()
         {
